@@ -15,6 +15,10 @@ namespace CADViewLib
     [ComImport()]
     public class ArcClass : IArc, Arc, IEntityEvents_Event
     {
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
+
         
         /// <summary>
         /// The returned BSTR is converted to a managed string by the marshaller. The native buffer
@@ -144,6 +148,10 @@ namespace CADViewLib
     [ComImport()]
     public class AttDefClass : IAttDef, AttDef, IEntityEvents_Event
     {
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
+
         
         /// <summary>
         /// Same dispatch layout as ArcClass for the shared entity members. IDs 201 through 227 must
@@ -224,6 +232,10 @@ namespace CADViewLib
     [ComImport()]
     public class AttribClass : IAttrib, Attrib, IEntityEvents_Event
     {
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
+
         
         /// <summary>
         /// Mirrors AttDefClass member for member, including the text members at IDs 301 to 303.
@@ -290,6 +302,10 @@ namespace CADViewLib
     [ComImport()]
     public class BlockClass : IBlock, Block, IEntityEvents_Event
     {
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
+
         
         /// <summary>
         /// Carries only the shared entity members with no type-specific ones. Child entities are
@@ -348,6 +364,10 @@ namespace CADViewLib
     [ComImport()]
     public class CADLineClass : ICADLine, CADLine, IEntityEvents_Event
     {
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
+
         
         /// <summary>
         /// Same shared entity layout as BlockClass. The dispatch IDs must match the interface

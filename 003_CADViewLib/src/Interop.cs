@@ -249,6 +249,10 @@ namespace CADViewLib
 	[ComImport]
 	public class ImageEntClass : IImageEnt, ImageEnt, IEllipseEvents_Event
 	{
+		public virtual extern event IEllipseEvents_OnDrawEventHandler OnDraw;
+		public virtual extern event IEllipseEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+		public virtual extern event IEllipseEvents_OnIterateEventHandler OnIterate;
+
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(202)]
 		[return: MarshalAs(UnmanagedType.BStr)]
@@ -323,6 +327,10 @@ namespace CADViewLib
 	[ClassInterface(ClassInterfaceType.None)]
 	public class InsertClass : IInsert, Insert, IEntityEvents_Event
 	{
+		public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+		public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+		public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
+
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(202)]
 		[return: MarshalAs(UnmanagedType.BStr)]
@@ -444,6 +452,10 @@ namespace CADViewLib
 	[ComImport]
 	public class LayerClass : ILayer, Layer, IEntityEvents_Event
 	{
+		public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+		public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+		public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
+
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(202)]
 		[return: MarshalAs(UnmanagedType.BStr)]

@@ -14,6 +14,10 @@ namespace CADViewLib
     [global::System.Runtime.InteropServices.ComSourceInterfaces("CADViewLib.IEntityEvents\0\0")]
     public class VertexClass : IVertex, Vertex, IEntityEvents_Event
     {
+        public virtual extern event IEntityEvents_OnDrawEventHandler OnDraw;
+        public virtual extern event IEntityEvents_OnBoxPointProcEventHandler OnBoxPointProc;
+        public virtual extern event IEntityEvents_OnIterateEventHandler OnIterate;
+
         
         /// <summary>
         /// BStr marshaling turns the native string into a managed string the caller owns; nothing
