@@ -410,7 +410,7 @@ namespace DemoJ
 		/// The main entry point for the application.
 		/// </summary>
 		[STAThread]
-		public static void main(String[] args)
+		public static void Main(String[] args)
 		{
 			Application.Run(new frmMain());
 		}

@@ -210,7 +210,7 @@ namespace CADViewLib
     {
     }
 
-    [ComImport, Guid("5BD1D7B7-2411-4EF2-858E-230D9019951C")]
+    [ComImport, Guid("5BD1D7B7-2411-4EF2-858E-230D9019951C"), CoClass(typeof(Point3DClass))]
     public interface Point3D : IPoint3D
     {
     }
