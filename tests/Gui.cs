@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -40,6 +41,28 @@ static class Gui
     {
         typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(StandIn(form), new object[] { new MouseEventArgs(MouseButtons.None, 0, x, y, 0) });
+    }
+
+    // What the stand-in paints, drawn into a bitmap of its client size.
+    public static Bitmap Paint(frmMain form)
+    {
+        Control standIn = StandIn(form);
+        var image = new Bitmap(standIn.ClientSize.Width, standIn.ClientSize.Height);
+        using (Graphics graphics = Graphics.FromImage(image))
+            typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(standIn, new object[] { new PaintEventArgs(graphics, standIn.ClientRectangle) });
+        return image;
+    }
+
+    // The extents frame is the one red thing painted.
+    public static int RedPixels(Bitmap image)
+    {
+        int red = 0;
+        for (int x = 0; x < image.Width; x++)
+            for (int y = 0; y < image.Height; y++)
+                if (image.GetPixel(x, y).ToArgb() == Color.Red.ToArgb())
+                    red++;
+        return red;
     }
 
     // Runs the program from its entry point; the action gets the main window once it shows, and
