@@ -155,14 +155,14 @@ namespace CADViewLib
         // (else the chosen filter's).
         void SaveAs()
         {
-            var formats = new[] { ImageFormat.Bmp, ImageFormat.Png, ImageFormat.Jpeg };
+            var extensions = new[] { ".bmp", ".png", ".jpg", ".jpeg" };
+            var formats = new[] { ImageFormat.Bmp, ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Jpeg };
             using (var dialog = new SaveFileDialog { Filter = "Bitmap (*.bmp)|*.bmp|PNG (*.png)|*.png|JPEG (*.jpg)|*.jpg;*.jpeg" })
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                     return;
-                string extension = Path.GetExtension(dialog.FileName).ToLowerInvariant();
-                int index = Array.IndexOf(new[] { ".bmp", ".png", ".jpg", ".jpeg" }, extension);
-                ImageFormat format = index >= 0 ? formats[Math.Min(index, 2)] : formats[dialog.FilterIndex - 1];
+                int index = Array.IndexOf(extensions, Path.GetExtension(dialog.FileName).ToLowerInvariant());
+                ImageFormat format = formats[index >= 0 ? index : dialog.FilterIndex - 1];
                 Rectangle area = ViewArea();
                 using (var image = new Bitmap(area.Width, area.Height))
                 {

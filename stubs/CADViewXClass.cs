@@ -71,8 +71,11 @@ namespace CADViewLib
                 else
                     ReadPicture(data);
             }
-            catch (Exception)
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is NotSupportedException
+                || e is FormatException || e is OverflowException || e is ArgumentException || e is OutOfMemoryException)
             {
+                // Not a file it can read: a missing or locked file, a DXF whose group codes aren't
+                // numbers, or a picture that System.Drawing can't decode.
                 CloseFile();
                 return false;
             }
