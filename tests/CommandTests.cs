@@ -13,35 +13,21 @@ using Xunit;
 // hand-written drawing, whose extents run from (10, 20) to (110, 70).
 public class CommandTests : IDisposable
 {
-    readonly frmMain form = Gui.Start();
+    readonly frmMain form = Gui.StartWithDrawing();
 
-    public CommandTests()
-    {
-        Gui.Answer(() => Gui.Click(form, "mmiOpen"), dialog => Gui.ChooseFile(dialog, Gui.Data("drawing.dxf"), "Open"));
-    }
-
-    public void Dispose()
-    {
-        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-            open.Close();
-    }
+    public void Dispose() => Gui.CloseAll();
 
     // The drawing offset between the point under the view's centre and the point under a pixel
     // offset from it.
     double[] Offset(int dx, int dy)
     {
-        Control standIn = Gui.StandIn(form);
-        int top = standIn.Controls.Cast<Control>().Single(c => c.Dock == DockStyle.Top).Bottom;
-        int bottom = standIn.Controls.Cast<Control>().Single(c => c.Dock == DockStyle.Bottom).Top;
-        int x = standIn.ClientSize.Width / 2, y = (top + bottom) / 2;
-        Gui.MoveMouse(form, x, y);
-        double[] centre = Coords();
-        Gui.MoveMouse(form, x + dx, y + dy);
-        double[] moved = Coords();
-        return new[] { Math.Round(moved[0] - centre[0], 6), Math.Round(moved[1] - centre[1], 6) };
+        Point centre = Gui.ViewCentre(form);
+        Gui.MoveMouse(form, centre.X, centre.Y);
+        double[] atCentre = Gui.Coords(form);
+        Gui.MoveMouse(form, centre.X + dx, centre.Y + dy);
+        double[] moved = Gui.Coords(form);
+        return new[] { Math.Round(moved[0] - atCentre[0], 6), Math.Round(moved[1] - atCentre[1], 6) };
     }
-
-    double[] Coords() => Gui.Panel(form, "sbpnlCoords").Split(';').Select(double.Parse).ToArray();
 
     [Fact]
     public void ZoomCommandsAndPreviousScaleChangeTheScaleUnderThePointer()

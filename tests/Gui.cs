@@ -36,6 +36,36 @@ static class Gui
         return form;
     }
 
+    // Closes every window left open, so that a failed test leaves none for the next one to find.
+    public static void CloseAll()
+    {
+        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            form.Close();
+    }
+
+    // The centre of the area that the stand-in's bars leave to the picture, where Fit puts the
+    // centre of the extents.
+    public static Point ViewCentre(frmMain form)
+    {
+        Control standIn = StandIn(form);
+        int top = standIn.Controls.Cast<Control>().Single(c => c.Dock == DockStyle.Top).Bottom;
+        int bottom = standIn.Controls.Cast<Control>().Single(c => c.Dock == DockStyle.Bottom).Top;
+        return new Point(standIn.ClientSize.Width / 2, (top + bottom) / 2);
+    }
+
+    // The coordinates panel's X, Y and Z.
+    public static double[] Coords(frmMain form) =>
+        Panel(form, "sbpnlCoords").Split(';').Select(double.Parse).ToArray();
+
+    // The main window with the hand-written drawing loaded through File > Open picture; its
+    // extents run from (10, 20) to (110, 70).
+    public static frmMain StartWithDrawing()
+    {
+        frmMain form = Start();
+        Answer(() => Click(form, "mmiOpen"), dialog => ChooseFile(dialog, Data("drawing.dxf"), "Open"));
+        return form;
+    }
+
     // A mouse move over the stand-in at a point of its client area.
     public static void MoveMouse(frmMain form, int x, int y)
     {

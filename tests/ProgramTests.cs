@@ -12,32 +12,15 @@ using Xunit;
 // through its menu.
 public class ProgramTests : IDisposable
 {
-    // A failed test leaves no window behind for the next one to find.
-    public void Dispose()
-    {
-        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            form.Close();
-    }
+    public void Dispose() => Gui.CloseAll();
 
-    static double[] Coords(frmMain form) =>
-        Gui.Panel(form, "sbpnlCoords").Split(';').Select(s => double.Parse(s, CultureInfo.CurrentCulture)).ToArray();
-
-    // Loads the hand-written drawing through File > Open; its extents run from (10, 20) to (110, 70).
-    static frmMain StartWithDrawing()
+    // A blank raster picture written to the temporary folder.
+    static string Picture(string name, int width, int height, System.Drawing.Imaging.ImageFormat format)
     {
-        frmMain form = Gui.Start();
-        Gui.Answer(() => Gui.Click(form, "mmiOpen"), dialog => Gui.ChooseFile(dialog, Gui.Data("drawing.dxf"), "Open"));
-        return form;
-    }
-
-    // The centre of the area that the stand-in's bars leave to the picture, where Fit puts the
-    // centre of the extents.
-    static Point ViewCentre(frmMain form)
-    {
-        Control standIn = Gui.StandIn(form);
-        int top = standIn.Controls.Cast<Control>().Single(c => c.Dock == DockStyle.Top).Bottom;
-        int bottom = standIn.Controls.Cast<Control>().Single(c => c.Dock == DockStyle.Bottom).Top;
-        return new Point(standIn.ClientSize.Width / 2, (top + bottom) / 2);
+        string path = Path.Combine(Path.GetTempPath(), name);
+        using (var bitmap = new Bitmap(width, height))
+            bitmap.Save(path, format);
+        return path;
     }
 
     [Fact]
@@ -82,9 +65,7 @@ public class ProgramTests : IDisposable
     [Fact]
     public void OpenPictureLoadsARasterPictureAtItsPixelSize()
     {
-        string path = Path.Combine(Path.GetTempPath(), "demoj-picture.png");
-        using (var bitmap = new Bitmap(40, 30))
-            bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+        string path = Picture("demoj-picture.png", 40, 30, System.Drawing.Imaging.ImageFormat.Png);
         frmMain form = Gui.Start();
 
         Gui.Answer(() => Gui.Click(form, "mmiOpen"), dialog => Gui.ChooseFile(dialog, path, "Open"));
@@ -97,13 +78,13 @@ public class ProgramTests : IDisposable
     [Fact]
     public void MouseOverTheDrawingShowsTheDrawingCoordinatesUnderThePointer()
     {
-        frmMain form = StartWithDrawing();
-        Point centre = ViewCentre(form);
+        frmMain form = Gui.StartWithDrawing();
+        Point centre = Gui.ViewCentre(form);
 
         Gui.MoveMouse(form, centre.X, centre.Y);
-        double[] atCentre = Coords(form);
+        double[] atCentre = Gui.Coords(form);
         Gui.MoveMouse(form, centre.X + 20, centre.Y + 10);
-        double[] belowRight = Coords(form);
+        double[] belowRight = Gui.Coords(form);
 
         // The centre is the extents' centre, to within a pixel (the view centre falls between pixels).
         Assert.InRange(atCentre[0], 59.7, 60.3);
@@ -117,10 +98,8 @@ public class ProgramTests : IDisposable
     [Fact]
     public void CoordinatesAreShownForVectorDrawingsOnly()
     {
-        string path = Path.Combine(Path.GetTempPath(), "demoj-raster.bmp");
-        using (var bitmap = new Bitmap(20, 10))
-            bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
-        frmMain form = StartWithDrawing();
+        string path = Picture("demoj-raster.bmp", 20, 10, System.Drawing.Imaging.ImageFormat.Bmp);
+        frmMain form = Gui.StartWithDrawing();
         Gui.MoveMouse(form, 100, 100);
         string overDrawing = Gui.Panel(form, "sbpnlCoords");
 
@@ -135,7 +114,7 @@ public class ProgramTests : IDisposable
     [Fact]
     public void CloseRemovesThePictureAndClearsThePanels()
     {
-        frmMain form = StartWithDrawing();
+        frmMain form = Gui.StartWithDrawing();
         Gui.MoveMouse(form, 100, 100);
 
         Gui.Click(form, "mmiClose");

@@ -11,11 +11,7 @@ using Xunit;
 // The rules that the jobs rest on, in the wrapper's event sink and in frmMain's handlers.
 public class RuleTests : IDisposable
 {
-    public void Dispose()
-    {
-        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            form.Close();
-    }
+    public void Dispose() => Gui.CloseAll();
 
     static void Handle(frmMain form, string handler, object e) =>
         typeof(frmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new[] { form, e });
