@@ -261,8 +261,8 @@ namespace CADViewLib
     }
 
     /// <summary>
-    /// Passed to the entities' Iterate and FindPicture and to the progress events; no member of
-    /// them is called from managed code.
+    /// Converter is passed to the entities' Iterate and FindPicture, Rect2D to
+    /// IDXFImageEvents.Progress; no member of either is called from managed code.
     /// </summary>
     [ComImport, Guid("12E5AF75-285B-48D1-89EB-7D2490D98051")]
     public interface Converter

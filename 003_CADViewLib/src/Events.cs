@@ -33,6 +33,9 @@ namespace CADViewLib
         ssCtrl = 4
     }
 
+    /// <summary>
+    /// The button of OnMouseDown and OnMouseUp; no code here names one.
+    /// </summary>
     public enum TxMouseButton
     {
     }
