@@ -103,6 +103,7 @@ namespace CADViewLib
                         preview.ShowDialog(this);
                     break;
                 case TxToolButton.ttbPrint:
+                    printDocument.PrintController = new StandardPrintController(); // a preview leaves its own controller behind
                     printDocument.Print();
                     break;
             }

@@ -192,11 +192,12 @@ public class CommandTests : IDisposable
     }
 
     [Fact]
-    public void PrintSendsTheViewToTheDefaultPrinter()
+    public void PrintAfterPrintPreviewSendsTheViewToTheDefaultPrinter()
     {
         string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
         int before = Directory.Exists(folder) ? Directory.GetFiles(folder).Length : 0;
 
+        Gui.Answer(() => Gui.Click(form, "mmiPrintPreviev"), dialog => dialog.Close());
         Gui.Click(form, "menuItem2");
 
         for (int wait = 0; wait < 300 && (!Directory.Exists(folder) || Directory.GetFiles(folder).Length == before); wait++)
