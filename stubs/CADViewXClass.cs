@@ -140,8 +140,9 @@ namespace CADViewLib
         }
 
         // A DXF file is a list of group code / value pairs, a line each. The extents come from the
-        // header's $EXTMIN and $EXTMAX, else from the entities' coordinates (codes 10-18, 20-28);
-        // a layout's name is its code 1 in the AcDbLayout part (before it, code 1 names a page setup).
+        // header's $EXTMIN and $EXTMAX (an empty drawing's header has them inverted), else from the
+        // entities' coordinates (codes 10-18, 20-28); a layout's name is its code 1 in the
+        // AcDbLayout part (before it, code 1 names a page setup).
         void ReadDxf(byte[] data)
         {
             string[] lines = new StreamReader(new MemoryStream(data)).ReadToEnd().Replace("\r", "").Split('\n');
@@ -182,7 +183,8 @@ namespace CADViewLib
                     ys.Add(Number(value));
             }
             vector = true;
-            if (header.ContainsKey("$EXTMIN10") && header.ContainsKey("$EXTMIN20") && header.ContainsKey("$EXTMAX10") && header.ContainsKey("$EXTMAX20"))
+            if (header.ContainsKey("$EXTMIN10") && header.ContainsKey("$EXTMIN20") && header.ContainsKey("$EXTMAX10") && header.ContainsKey("$EXTMAX20")
+                && header["$EXTMIN10"] <= header["$EXTMAX10"] && header["$EXTMIN20"] <= header["$EXTMAX20"])
             {
                 minX = header["$EXTMIN10"];
                 minY = header["$EXTMIN20"];

@@ -60,6 +60,13 @@ public class ProgramTests : IDisposable
 
         Assert.Equal(Gui.Data("drawing.dxf"), Gui.Viewer(form).FileName);
         Assert.Equal("100 x 50", Gui.Panel(form, "sbpnlSize"));
+
+        // An empty drawing's header has its extents inverted: it has none.
+        string empty = Path.Combine(Path.GetTempPath(), "demoj-empty.dxf");
+        File.WriteAllText(empty, "0\nSECTION\n2\nHEADER\n9\n$EXTMIN\n10\n1e+20\n20\n1e+20\n9\n$EXTMAX\n10\n-1e+20\n20\n-1e+20\n0\nENDSEC\n0\nEOF\n");
+        Gui.Answer(() => Gui.Click(form, "mmiOpen"), dialog => Gui.ChooseFile(dialog, empty, "Open"));
+
+        Assert.Equal("0 x 0", Gui.Panel(form, "sbpnlSize"));
     }
 
     [Fact]
